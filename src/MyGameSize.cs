@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class MyGameSize : MonoBehaviour
+{
+	private float MyWidth = Screen.width;
+
+	private float MyHeight = Screen.height;
+
+	private float distanceX;
+
+	private float distanceY;
+
+	private void Start()
+	{
+		// Width gain is scaled by how far the screen falls short of 1920, so a 1920-wide screen
+		// adds nothing.
+		distanceX = (1920f - MyWidth) / MyWidth;
+		// Height gain uses 1080 over screen height; 1080 high gives 1, so y grows by 0.009.
+		distanceY = 1080f / MyHeight;
+		base.transform.localScale = new Vector3(base.transform.localScale.x + 0.04f * distanceX, base.transform.localScale.y + 0.009f * distanceY, base.transform.localScale.z);
+	}
+}

@@ -119,6 +119,7 @@ public class Game_DB : MonoBehaviour {
             else if(MusicOn == 0)
             {
                 GameObject.Find("Music On").GetComponent<TextMesh>().text = "Music Off";
+                GameObject.Find("Main Camera").GetComponent<AudioSource>().mute = true;
                 GameObject.Find("Music On_S").GetComponent<TextMesh>().text = "Music Off";
             }
             if(SoundOn == 1)

@@ -59,8 +59,8 @@ public class Yes_Questionnaire : MonoBehaviour
             {
             if ( game_DB.LevelsOpen > 1 )
                 {
-                PlayerPrefs.SetInt ( "OrbDestroy", game_DB.OrbDestroy );
-                PlayerPrefs.SetInt ( "PartOrb", game_DB.PartOrb );
+                PlayerPrefs.SetInt ( "OrbDestroyD", game_DB.OrbDestroy );
+                PlayerPrefs.SetInt ( "PartOrbD", game_DB.PartOrb );
                 }
             Application.Quit ( );
             }

@@ -39,17 +39,20 @@ namespace UnityEngine
         public Transform transform => (Transform)components[0];
         public GameObject gameObject => this;
         public override string name { get => objectName; set { Engine.Rename(this, objectName, value); objectName = value; } }
-        public string tag { get => tagName; set { Engine.Retag(this, tagName, value); tagName = value; } }
+        public string tag { get => tagName; set => tagName = value; }
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
-        public T AddComponent<T>() where T : Component, new()
+        public Component AddComponent(System.Type type)
         {
-            var c = new T();
+            var c = (Component)System.Activator.CreateInstance(type);
             Attach(c);
             Engine.Added(c);
             return c;
         }
+
+        public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
 
         internal void Attach(Component c)
         {

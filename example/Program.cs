@@ -8,16 +8,16 @@ using UnityEngine;
 
 public static class Host
 {
-    const string Tiles = " .@#*Oge B~fhTEs";
+    const string Tiles = " .@#*OgeB~fhTEs";
 
     public static bool Done => Engine.QuitRequested;
 
-    public static void Start(int seed = 1)
+    public static void Start(int seed = 1, string scene = "Splash")
     {
         Engine.Reset(seed);
         Scene.Register();
         Engine.View = Show;
-        Engine.LoadScene("Splash");
+        Engine.LoadScene(scene);
     }
 
     public static void Wait(float seconds)
@@ -89,6 +89,14 @@ public static class Host
 
     public static void Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "map-tool")
+        {
+            Directory.CreateDirectory("Assets/LevelData");
+            Start(Environment.TickCount, "MapTool");
+            Engine.Frame();
+            Console.WriteLine("wrote " + Path.GetFullPath("Assets/LevelData/mapTestMass.txt"));
+            return;
+        }
         Start(Environment.TickCount);
         var input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
         string line;

@@ -11,6 +11,8 @@ public static class Scene
     {
         Engine.AddScene("Splash", () => Make("Perehod", null, 0, 0, 0).AddComponent<Perehod>());
         Engine.AddScene("Scena1", Scena1);
+        // The level designer's tool, kept out of Scena1 where it would write its file at every start.
+        Engine.AddScene("MapTool", () => Make("MapTool", null, 0, 0, 0).AddComponent<NewTestLevelCreate>());
     }
 
     static readonly System.Collections.Generic.List<GameObject> made = new System.Collections.Generic.List<GameObject>();
@@ -97,7 +99,7 @@ public static class Scene
         var rig = Make("CameraControl", null, 0, 0, 0);
         Add<CameraMyGame>(rig); Add<Trembling>(rig);
         var cam = Make("Main Camera", rig, 14, -10.8f, -200, "MainCamera");
-        Add<Camera>(cam); Add<GameSize>(cam);
+        Add<Camera>(cam); Add<GameSize>(cam); Add<SaveScreen>(cam);
         Add<AudioSource>(cam, a => a.clip = Clip("intro"));
 
         Menu();
@@ -231,6 +233,7 @@ public static class Scene
     static void Hud(GameObject rig)
     {
         var hud = Make("HUD", rig, 0, 0, -160);
+        Add<MyGameSize>(hud);
         foreach (var (anchor, name, text0, x) in new[] { ("Level_Tf", "Level_T", "Level:", 1f), ("Level_Textf", "Level_Text", "", 3f), ("Diamond_Numberf", "Diamond_Number", "", 8f),
             ("Life_Textf", "Life_Text", "", 13f), ("Grava_Textf", "Grava_Text", "", 17f), ("Score_Tf", "Score_T", "Score:", 21f), ("Score_Textf", "Score_Text", "", 24f) })
             Pair(name, Make(anchor, hud, x, 0, 0), text0, true);
@@ -272,7 +275,7 @@ public static class Scene
         tiles[1] = Tile("ground", null, typeof(Personal_destroy));
         tiles[2] = Tile("Drago", "Drago", typeof(Run), typeof(ActionsDrago), typeof(Personal_drago), typeof(Death), typeof(Upd_MyID), typeof(Animator), typeof(AudioSource));
         tiles[3] = Tile("wall", null);
-        tiles[4] = Tile("diamond", "Diamond", typeof(Run), typeof(FallDiagonals), typeof(PersonalActon), typeof(Personal_destroy), typeof(Animator));
+        tiles[4] = Tile("diamond", "Diamond", typeof(Run), typeof(FallDiagonals), typeof(PersonalActon), typeof(Personal_destroy), typeof(Animator), typeof(TimeToFall));
         tiles[5] = Tile("stone", null, typeof(Run), typeof(FallDiagonals), typeof(PersonalActon), typeof(Animator));
         tiles[6] = Tile("grava", null, typeof(Personal_destroy));
         tiles[7] = Tile("energy", "Energy_of_life", typeof(Run), typeof(FallDiagonals), typeof(PersonalActon), typeof(Personal_destroy), typeof(Animator));
@@ -281,7 +284,7 @@ public static class Scene
         tiles[10] = Tile("fire", "Fire", typeof(Run), typeof(FallDiagonals), typeof(PersonalActon), typeof(Personal_destroy), typeof(Animator));
         tiles[11] = Tile("heart", "Heart", typeof(Run), typeof(FallDiagonals), typeof(PersonalActon), typeof(Personal_destroy), typeof(Animator));
         tiles[12] = Tile("teleport", null, typeof(PersonalTeleportation), typeof(Personal_destroy));
-        tiles[13] = Tile("exit", null, typeof(ExitOpen), typeof(Animator));
+        tiles[13] = Tile("exit", null, typeof(ExitOpen), typeof(Animator), typeof(AudioSource), typeof(MySound));
         tiles[14] = Tile("switch", null, typeof(Personal_destroy));
         var drago = tiles[2];
         drago.GetComponent<ActionsDrago>().globaltelep = (GameObject)Engine.Assets["globaltelep"];

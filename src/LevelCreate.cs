@@ -63,6 +63,11 @@ public class LevelCreate : MonoBehaviour
 		}
 		if (Grava_on)
 		{
+			// Gravity reverses whatever the sound setting; only the sound waits for SoundOn.
+			if (game_DB.SoundOn != 1)
+			{
+				GravaOne = true;
+			}
 			if (!GravaOne && game_DB.SoundOn == 1)
 			{
 				GravaOne = true;

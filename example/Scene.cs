@@ -215,7 +215,7 @@ public static class Scene
         }
         var exitC = Button("Exit_C", panel, 14, -14);
         Add<Exit_C>(exitC);
-        var exitA = Button("Exit_A", panel, 28, -2);
+        var exitA = Button("Exit_A", panel, 22, -6);
         Add<Exit_A>(exitA);
         Sprite("Exit_off", exitA);
     }
@@ -234,15 +234,15 @@ public static class Scene
     {
         var hud = Make("HUD", rig, 0, 0, -160);
         Add<MyGameSize>(hud);
-        foreach (var (anchor, name, text0, x) in new[] { ("Level_Tf", "Level_T", "Level:", 1f), ("Level_Textf", "Level_Text", "", 3f), ("Diamond_Numberf", "Diamond_Number", "", 8f),
-            ("Life_Textf", "Life_Text", "", 13f), ("Grava_Textf", "Grava_Text", "", 17f), ("Score_Tf", "Score_T", "Score:", 21f), ("Score_Textf", "Score_Text", "", 24f) })
-            Pair(name, Make(anchor, hud, x, 0, 0), text0, true);
-        Sprite("diamond1", hud, 7, 0); Sprite("heart", hud, 12, 0); Sprite("grava1", hud, 16, 0);
-        Pair("Pause_Ind", hud, "Pause", false, x: 14, y: -8);
-        var pause = Button("Pause", hud, 28, 0);
+        foreach (var (anchor, name, text0, x) in new[] { ("Level_Tf", "Level_T", "Level:", 5f), ("Level_Textf", "Level_Text", "", 7f), ("Diamond_Numberf", "Diamond_Number", "", 10f),
+            ("Life_Textf", "Life_Text", "", 13f), ("Grava_Textf", "Grava_Text", "", 15f), ("Score_Tf", "Score_T", "Score:", 17f), ("Score_Textf", "Score_Text", "", 19f) })
+            Pair(name, Make(anchor, hud, x, -5.6f, 0), text0, true);
+        Sprite("diamond1", hud, 9, -5.6f); Sprite("heart", hud, 12, -5.6f); Sprite("grava1", hud, 14, -5.6f);
+        Pair("Pause_Ind", hud, "Pause", false, x: 14, y: -10);
+        var pause = Button("Pause", hud, 21, -5.6f);
         Add<Pause_Buttons>(pause);
         Sprite("Pause_off", pause); Sprite("Pause_on", pause);
-        Add<Exit_B>(Button("Exit_B", hud, 30, 0));
+        Add<Exit_B>(Button("Exit_B", hud, 22.5f, -5.6f));
         var energy = Make("Energy", rig, 14, -14.79f, -160.1f);
         energy.transform.localScale = new Vector3(19, 1, 1);
         var bar = Add<SpriteRenderer>(energy);

@@ -19,7 +19,12 @@ public class Play
     }
 
     // Runs the commands and returns what the last of them printed.
-    public string Do(params string[] lines) => lines.Select(Host.Run).LastOrDefault();
+    public string Do(params string[] lines)
+    {
+        string last = "";
+        foreach (var line in lines) last = Host.Run(line);
+        return last;
+    }
 
     public string Show() => Host.Run("show");
 

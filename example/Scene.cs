@@ -92,12 +92,13 @@ public static class Scene
     static void Scena1()
     {
         Assets();
+        // The camera rig updates before Game_DB, so that the end-of-game screens that Game_DB sets
+        // up in the frame the level is destroyed are not moved back to the level's camera.
+        var rig = Make("CameraControl", null, 0, 0, 0);
+        Add<CameraMyGame>(rig); Add<Trembling>(rig);
         var db = Make("Game_DB", null, 14, -10.8f, -100);
         Add<Game_DB>(db, g => g.e_short = new AudioClip[6]);
         Add<Intro>(db, i => { i.NormalOrb = new Sprite { name = "NormalOrb" }; i.DemageOrb = new Sprite { name = "DemageOrb" }; i.Energy = new Sprite { name = "Energy" }; });
-
-        var rig = Make("CameraControl", null, 0, 0, 0);
-        Add<CameraMyGame>(rig); Add<Trembling>(rig);
         var cam = Make("Main Camera", rig, 14, -10.8f, -200, "MainCamera");
         Add<Camera>(cam); Add<GameSize>(cam); Add<SaveScreen>(cam);
         Add<AudioSource>(cam, a => a.clip = Clip("intro"));

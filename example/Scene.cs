@@ -105,7 +105,7 @@ public static class Scene
 
         Menu();
         LevelSelect();
-        Prompt();
+        Prompt(rig);
         Hud(rig);
         Level1Helpers();
         FillPlaceholders(made);
@@ -221,9 +221,10 @@ public static class Scene
         Sprite("Exit_off", exitA);
     }
 
-    static void Prompt()
+    // The prompt rides with the camera, so that it shows in a level wherever the camera is.
+    static void Prompt(GameObject rig)
     {
-        var q = Make("Questionnaire", null, 14, -10.8f, -1500);
+        var q = Make("Questionnaire", rig, 14, -10.8f, -1500);
         var qf = Make("Questionf", q, 0, 1, 0);
         qf.transform.localScale = new Vector3(0.5f, 0.5f, 1);
         Pair("Question", qf, "Sure?", true);

@@ -6,11 +6,6 @@ using static Play;
 
 public class ControlTests
 {
-    static void Steps(Play p, string key, int n)
-    {
-        for (int i = 0; i < n; i++) p.Do("press " + key, "wait 0.2");
-    }
-
     [Fact]
     public void J26_PauseKeyPauseButtonAndAppResumeFreezeTheLevel()
     {
@@ -20,12 +15,12 @@ public class ControlTests
         Assert.Contains("Pause_Ind: Pause", p.Show());
         var time = energy.MyTime;
         var hero = Hero.transform.position;
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         Assert.Equal(time, energy.MyTime);
         Assert.Equal(hero, Hero.transform.position);
         p.Do("press Pause");
         Assert.DoesNotContain("Pause_Ind", p.Show());
-        Steps(p, "RightArrow", 1);
+        p.Steps("RightArrow", 1);
         Assert.NotEqual(hero, Hero.transform.position);
         p.Do("click Pause JoystickButton3");
         Assert.True(Db.StopGame);
@@ -68,7 +63,7 @@ public class ControlTests
         Assert.Equal("Sound Off", Text("Sound On"));
         Assert.Equal(0, Db.SoundOn);
         p.Show();
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         Assert.DoesNotContain("sounds:", p.Show());
         p.Do("press M", "press N");
         Assert.False(Get<AudioSource>("Main Camera").mute);
@@ -93,9 +88,9 @@ public class ControlTests
         Assert.Equal(5.4f, Camera.main.orthographicSize, 3);
         var rig = GameObject.Find("CameraControl").transform;
         Assert.Equal(new Vector3(-6, 5, 0), rig.position);
-        Steps(p, "DownArrow", 3);
-        Steps(p, "RightArrow", 2);
-        Steps(p, "UpArrow", 3);
+        p.Steps("DownArrow", 3);
+        p.Steps("RightArrow", 2);
+        p.Steps("UpArrow", 3);
         p.Do("press RightArrow");
         bool shook = false;
         for (int i = 0; i < 120 && !shook; i++)
@@ -106,7 +101,7 @@ public class ControlTests
         Assert.True(shook);
         var avalanche = GameObject.Find("SpecTrembling").transform.position;
         Assert.Contains(Engine.SceneObjects, o => o.name == "FlagmentsForEat" && o.transform.position.x == avalanche.x && o.transform.position.y == avalanche.y);
-        Steps(p, "RightArrow", 15);
+        p.Steps("RightArrow", 15);
         Assert.Equal(Hero.transform.position.x - 15, rig.position.x);
         Assert.Equal(5, rig.position.y);
     }

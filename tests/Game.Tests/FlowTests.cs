@@ -5,17 +5,12 @@ using static Play;
 
 public class FlowTests
 {
-    static void Steps(Play p, string key, int n)
-    {
-        for (int i = 0; i < n; i++) p.Do("press " + key, "wait 0.2");
-    }
-
     // Level 1: under the stone of the shaft at column 8, then one step down, and the stone falls.
     static void DieOnLevel1(Play p)
     {
-        Steps(p, "DownArrow", 6);
-        Steps(p, "RightArrow", 6);
-        Steps(p, "DownArrow", 1);
+        p.Steps("DownArrow", 6);
+        p.Steps("RightArrow", 6);
+        p.Steps("DownArrow", 1);
         p.Do("wait 4");
     }
 
@@ -24,7 +19,7 @@ public class FlowTests
     {
         var p = Menu();
         p.Do("click NewGame", "wait 13", "press Space", "wait 0.5");
-        Steps(p, "RightArrow", 26);
+        p.Steps("RightArrow", 26);
         var score = Get<LevelCreate>("LevelCreate").Score;
         Assert.True(Get<Energy>("Energy").TheScoring);
         p.Do("wait 6");
@@ -50,7 +45,9 @@ public class FlowTests
     {
         var p = Level(1);
         DieOnLevel1(p);
+        Assert.Null(Hero);
         var retry = p.Show();
+        Assert.Contains("Fall_Stone_A, Fall_A", retry);
         Assert.Contains("NameLevel: 01", retry);
         Assert.Contains("NameLife: 4", retry);
         p.Do("press Space", "wait 0.5");
@@ -83,7 +80,7 @@ public class FlowTests
     public void J24_FinishingLevel8WinsThenTheMenu()
     {
         var p = Level(8);
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         p.Do("wait 7");
         Assert.True(Get<EndOrb>("Orb").Go || Get<SpriteRenderer>("Orb").color.a > 0);
         p.Do("wait 3");
@@ -102,7 +99,7 @@ public class FlowTests
     public void J25_AnOrbPieceFadesInWithTheCaptionsClearedThenTheKeyGoesOn()
     {
         var p = Level(6);
-        Steps(p, "RightArrow", 3);
+        p.Steps("RightArrow", 3);
         p.Do("wait 5.5");
         var piece = Get<SpriteRenderer>("OrbPart1");
         Assert.True(Db.PartOrbVisible);
@@ -116,6 +113,20 @@ public class FlowTests
         Assert.False(Db.PartOrbVisible);
         Assert.Equal("Level", Text("NameL"));
         Assert.Equal("Press any key", Text("Press any key_S"));
+        p.Do("press Space", "wait 0.5");
+        Assert.Contains("Level_Text: 07", p.Show());
+    }
+
+    [Fact]
+    public void J25_ARestoredPieceStillLetsTheKeyGoOn()
+    {
+        var p = Level(6, "PartOrbD=1");
+        Assert.False(Get<PartOrb>("OrbPart1").enabled);
+        p.Steps("RightArrow", 3);
+        p.Do("wait 7");
+        Assert.False(Db.PartOrbVisible);
+        Assert.Equal(1, Get<SpriteRenderer>("OrbPart1").color.a);
+        Assert.Equal("Level", Text("NameL"));
         p.Do("press Space", "wait 0.5");
         Assert.Contains("Level_Text: 07", p.Show());
     }

@@ -5,11 +5,6 @@ using static Play;
 
 public class LevelTests
 {
-    static void Steps(Play p, string key, int n)
-    {
-        for (int i = 0; i < n; i++) p.Do("press " + key, "wait 0.2");
-    }
-
     static (int row, int col) At(GameObject go) => ((int)Mathf.Round(-go.transform.position.y), (int)Mathf.Round(go.transform.position.x));
 
     [Fact]
@@ -17,11 +12,11 @@ public class LevelTests
     {
         var p = Level(1);
         Assert.Contains("##@.*", p.Show());
-        Steps(p, "LeftArrow", 1);
+        p.Steps("LeftArrow", 1);
         Assert.Equal((3, 2), At(Hero));
-        Steps(p, "D", 1);
+        p.Steps("D", 1);
         Assert.Equal((3, 3), At(Hero));
-        Steps(p, "S", 1);
+        p.Steps("S", 1);
         Assert.Equal((4, 3), At(Hero));
         p.Do("axis Horizontal 1", "wait 0.1", "axis Horizontal 0", "wait 0.2");
         Assert.Equal((4, 4), At(Hero));
@@ -35,12 +30,12 @@ public class LevelTests
     public void J11_DiamondsScoreCountAndTheLastOpensTheExit()
     {
         var p = Level(1);
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         var hud = p.Show();
         Assert.Contains("Score_Text: 000010", hud);
         Assert.Contains("Diamond_Number: 04:01", hud);
         Assert.False(Get<LevelCreate>("LevelCreate").OpenGate);
-        Steps(p, "RightArrow", 15);
+        p.Steps("RightArrow", 15);
         hud = p.Show();
         Assert.Contains("Diamond_Number: 04:04", hud);
         Assert.Contains("LastDiamond", hud);
@@ -50,45 +45,24 @@ public class LevelTests
     }
 
     [Fact]
-    public void J12_AStoneIsPushedAndAStoneFallsDownAShaft()
+    public void J12_StonesRollFallAndArePushed()
     {
         var p = Level(1);
-        Steps(p, "DownArrow", 3);
-        Steps(p, "RightArrow", 2);
+        Assert.Equal(0, Mark(12, 10));
+        Assert.Equal(5, Mark(13, 9));
+        p.Steps("DownArrow", 3);
+        p.Steps("RightArrow", 2);
         Assert.Equal((6, 4), At(Hero));
         Assert.Equal(5, Mark(6, 5));
         Assert.Contains("MoveStone_A", p.Show());
-        Steps(p, "UpArrow", 3);
+        p.Steps("UpArrow", 3);
         Assert.Equal((3, 4), At(Hero));
         Assert.Equal(5, Mark(2, 4));
-        Steps(p, "RightArrow", 1);
+        p.Steps("RightArrow", 1);
         p.Do("wait 1.5");
         Assert.Equal(0, Mark(2, 4));
         Assert.Equal(5, Mark(6, 4));
         Assert.Contains("Fall_Stone_A", p.Show());
-    }
-
-    [Fact]
-    public void J12_AStoneRollsOffAWallAtTheStart()
-    {
-        var p = Level(1);
-        p.Do("wait 1");
-        Assert.Equal(0, Mark(12, 10));
-        Assert.Equal(5, Mark(13, 9));
-    }
-
-    [Fact]
-    public void J12_AFallingStoneKillsTheHero()
-    {
-        var p = Level(1);
-        Steps(p, "DownArrow", 6);
-        Steps(p, "RightArrow", 6);
-        Assert.Equal((9, 8), At(Hero));
-        Steps(p, "DownArrow", 1);
-        p.Do("wait 1");
-        Assert.Null(Hero);
-        p.Do("wait 3");
-        Assert.Contains("NameLife: 4", p.Show());
     }
 
     [Fact]
@@ -111,7 +85,7 @@ public class LevelTests
         p.Do("wait 3");
         Assert.True(energy.EnergyTime < 182);
         Assert.True(GameObject.Find("Energy").transform.localScale.x < 19);
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         Assert.Contains("Score_Text: 000064", p.Show());
         Assert.True(energy.EnergyTime > 183);
         energy.MyTime = energy.EnergyTime = 0.2f;
@@ -125,7 +99,7 @@ public class LevelTests
     public void J15_AHeartGivesALife()
     {
         var p = Level(2);
-        Steps(p, "RightArrow", 4);
+        p.Steps("RightArrow", 4);
         Assert.Contains("Life_Text: 6", p.Show());
         Assert.Equal(6, Db.Life);
     }
@@ -134,12 +108,12 @@ public class LevelTests
     public void J16_WaterIsPushedIntoGroundAndPutsOutFire()
     {
         var p = Level(2);
-        Steps(p, "RightArrow", 6);
+        p.Steps("RightArrow", 6);
         Assert.Equal(9, Mark(3, 9));
-        Steps(p, "RightArrow", 1);
+        p.Steps("RightArrow", 1);
         Assert.Equal(9, Mark(3, 10));
         Assert.Equal((3, 9), At(Hero));
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         p.Do("wait 0.5");
         Assert.Equal(0, Mark(3, 12));
         var shown = p.Show();
@@ -151,17 +125,17 @@ public class LevelTests
     public void J17_AStoneOnFireBurnsAndFireKills()
     {
         var p = Level(2);
-        Steps(p, "DownArrow", 3);
-        Steps(p, "RightArrow", 17);
+        p.Steps("DownArrow", 3);
+        p.Steps("RightArrow", 17);
         Assert.Equal((6, 19), At(Hero));
-        Steps(p, "RightArrow", 1);
-        Steps(p, "LeftArrow", 1);
+        p.Steps("RightArrow", 1);
+        p.Steps("LeftArrow", 1);
         p.Do("wait 1");
         Assert.Equal(0, Mark(5, 20));
         Assert.Equal(10, Mark(7, 20));
         Assert.Contains("Shipenie_A", p.Show());
-        Steps(p, "RightArrow", 1);
-        Steps(p, "DownArrow", 1);
+        p.Steps("RightArrow", 1);
+        p.Steps("DownArrow", 1);
         Assert.Null(Hero);
         p.Do("wait 4");
         Assert.Contains("NameLife: 4", p.Show());
@@ -171,8 +145,8 @@ public class LevelTests
     public void J18_BarriersBlockAndDrainUntilAStoneFallsOnTheSwitch()
     {
         var p = Level(3);
-        Steps(p, "DownArrow", 1);
-        Steps(p, "RightArrow", 12);
+        p.Steps("DownArrow", 1);
+        p.Steps("RightArrow", 12);
         Assert.Equal((4, 14), At(Hero));
         var energy = Get<Energy>("Energy");
         var before = energy.EnergyTime;
@@ -180,13 +154,13 @@ public class LevelTests
         Assert.Equal((4, 14), At(Hero));
         Assert.True(energy.EnergyTime < before - 3);
         Assert.Equal(14, GameObject.FindGameObjectsWithTag("EnergyBarrier").Length);
-        Steps(p, "LeftArrow", 3);
-        Steps(p, "DownArrow", 1);
+        p.Steps("LeftArrow", 3);
+        p.Steps("DownArrow", 1);
         p.Do("wait 1.5");
         Assert.Empty(GameObject.FindGameObjectsWithTag("EnergyBarrier"));
         Assert.Contains("Tumbler_A", p.Show());
-        Steps(p, "RightArrow", 1);
-        Steps(p, "DownArrow", 1);
+        p.Steps("RightArrow", 1);
+        p.Steps("DownArrow", 1);
         Assert.Equal((6, 12), At(Hero));
     }
 
@@ -196,7 +170,7 @@ public class LevelTests
     public void J19_GravityReverseLiftsThingsFor15Seconds(string sound)
     {
         var p = Level(3, sound);
-        Steps(p, "RightArrow", 2);
+        p.Steps("RightArrow", 2);
         Assert.Contains("Score_Text: 000200", p.Show());
         p.Do("wait 3");
         Assert.Contains("Grava_Text: 1", p.Show());
@@ -212,7 +186,7 @@ public class LevelTests
     {
         var p = Level(4);
         Assert.Equal((4, 13), At(Hero));
-        Steps(p, "RightArrow", 3);
+        p.Steps("RightArrow", 3);
         p.Do("wait 2.5");
         Assert.Equal((20, 5), At(Hero));
         Assert.Equal("Terrain" + (20 * 32 + 5 + 1), Hero.name);

@@ -15,18 +15,32 @@ public class Play
         Directory.CreateDirectory(dir);
         Directory.SetCurrentDirectory(dir);
         if (prefs.Length > 0) File.WriteAllLines("PlayerPrefs.txt", prefs);
+        Console.SetError(errors);
         Host.Start(0);
     }
+
+    // What the engine printed to stderr: an exception thrown in a script ends up here.
+    readonly StringWriter errors = new StringWriter();
 
     // Runs the commands and returns what the last of them printed.
     public string Do(params string[] lines)
     {
         string last = "";
-        foreach (var line in lines) last = Host.Run(line);
+        foreach (var line in lines)
+        {
+            last = Host.Run(line);
+            Assert.DoesNotContain("Exception", errors.ToString());
+        }
         return last;
     }
 
     public string Show() => Host.Run("show");
+
+    // n steps of the hero with one key, each given time to finish.
+    public void Steps(string key, int n)
+    {
+        for (int i = 0; i < n; i++) Do("press " + key, "wait 0.2");
+    }
 
     public static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
 

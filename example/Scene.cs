@@ -1,6 +1,7 @@
 // The host's part: builds the objects that the Unity scenes and prefabs would hold.
 // Placement, art and sound are blank placeholders; names, components and inspector values follow the scripts.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -15,7 +16,7 @@ public static class Scene
         Engine.AddScene("MapTool", () => Make("MapTool", null, 0, 0, 0).AddComponent<NewTestLevelCreate>());
     }
 
-    static readonly System.Collections.Generic.List<GameObject> made = new System.Collections.Generic.List<GameObject>();
+    static readonly List<GameObject> made = new List<GameObject>();
 
     // ---- helpers ----
     static GameObject New(string name)
@@ -98,7 +99,7 @@ public static class Scene
         Add<CameraMyGame>(rig); Add<Trembling>(rig);
         var db = Make("Game_DB", null, 14, -10.8f, -100);
         Add<Game_DB>(db, g => g.e_short = new AudioClip[6]);
-        Add<Intro>(db, i => { i.NormalOrb = new Sprite { name = "NormalOrb" }; i.DemageOrb = new Sprite { name = "DemageOrb" }; i.Energy = new Sprite { name = "Energy" }; });
+        Add<Intro>(db);
         var cam = Make("Main Camera", rig, 14, -10.8f, -200, "MainCamera");
         Add<Camera>(cam); Add<GameSize>(cam); Add<SaveScreen>(cam);
         Add<AudioSource>(cam, a => a.clip = Clip("intro"));
@@ -107,7 +108,7 @@ public static class Scene
         LevelSelect();
         Prompt(rig);
         Hud(rig);
-        Level1Helpers();
+        LevelHelpers();
         FillPlaceholders(made);
         made.Clear();
     }
@@ -189,7 +190,7 @@ public static class Scene
         var orb = Make("Orb", plita, 0, 1, -2);
         var orbSprite = Add<SpriteRenderer>(orb);
         Add<PartOrb>(orb, p => { p._sprite = orbSprite; p.enabled = false; });
-        Add<EndOrb>(orb, e => { e._sprite = orbSprite; e.DemageOrb = new Sprite { name = "DemageOrb" }; });
+        Add<EndOrb>(orb, e => e._sprite = orbSprite);
         var energy = Make("OrbEnergy", plita, 0, 1, -2.1f);
         Add<SpriteRenderer>(energy); Add<Animator>(energy); Add<AudioSource>(energy, a => a.clip = Clip("OrbEnergy"));
         foreach (var n in new[] { "OrbPart1", "OrbPart2", "OrbPart3" })
@@ -255,7 +256,7 @@ public static class Scene
         Sprite("fon", rig, 14, -10.8f, 40);
     }
 
-    static void Level1Helpers()
+    static void LevelHelpers()
     {
         Add<SpecTrembling>(Make("SpecTrembling", null, 14, -10, -3), s => s.StoneAvalanche = Engine.Assets["StoneAvalanche"] as GameObject);
         Add<MyTimer>(Make("MyTimer", null, 14, -10, -3));
@@ -293,7 +294,7 @@ public static class Scene
         drago.GetComponent<Personal_drago>().TeleportEfect = (GameObject)Engine.Assets["TeleportEfect"];
         drago.GetComponent<Death>().TimeOut = (GameObject)Engine.Assets["TimeOut"];
 
-        var level = Prefab("Level");
+        var level = New("Level");
         Make("Terrain", level, 0, 0, 0);
         var create = Make("LevelCreate", level, 0, 0, 0);
         Add<LevelCreate>(create, c => c.Prefs = tiles);
@@ -318,7 +319,7 @@ public static class Scene
 
     // Missing art and sound: every public AudioClip or Sprite field left empty gets a blank
     // placeholder named after the field.
-    static void FillPlaceholders(System.Collections.Generic.IEnumerable<GameObject> all)
+    static void FillPlaceholders(IEnumerable<GameObject> all)
     {
         foreach (var go in all)
             foreach (var b in go.GetComponents<MonoBehaviour>())

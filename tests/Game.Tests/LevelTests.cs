@@ -84,7 +84,7 @@ public class LevelTests
         var energy = Get<Energy>("Energy");
         p.Do("wait 3");
         Assert.True(energy.EnergyTime < 182);
-        Assert.True(GameObject.Find("Energy").transform.localScale.x < 19);
+        Assert.Contains("energy bar: 98%", p.Show());
         p.Steps("RightArrow", 2);
         Assert.Contains("Score_Text: 000064", p.Show());
         Assert.True(energy.EnergyTime > 183);

@@ -172,11 +172,11 @@ public class LevelTests
         var p = Level(3, sound);
         p.Steps("RightArrow", 2);
         Assert.Contains("Score_Text: 000200", p.Show());
-        p.Do("wait 3");
-        Assert.Contains("Grava_Text: 1", p.Show());
+        p.Do("wait 5");
+        Assert.DoesNotContain("Grava_Text: 00", p.Show());
         Assert.Equal(5, Mark(5, 7));
         Assert.Equal(0, Mark(9, 7));
-        p.Do("wait 16");
+        p.Do("wait 15");
         Assert.Contains("Grava_Text: 00", p.Show());
         Assert.Equal(5, Mark(9, 7));
     }

@@ -81,6 +81,9 @@ public static class Host
             sb.Append("legend: @ hero  # wall  . ground  * diamond  O stone  E exit  e energy  ~ water  f fire  B barrier  s switch  h heart  g gravity  T teleport\n");
             // The energy bar is a sprite 19 units wide when full.
             sb.Append("energy bar: ").Append(Math.Round(100 * GameObject.Find("Energy").transform.localScale.x / 19)).Append("%\n");
+            var rig = GameObject.Find("CameraControl").transform;
+            sb.Append(FormattableString.Invariant($"camera: x {Camera.main.transform.position.x:0.##} y {Camera.main.transform.position.y:0.##}"))
+                .Append(rig.localScale.y != 1 ? " (shaking)" : "").Append('\n');
         }
         var music = GameObject.Find("Main Camera")?.GetComponent<AudioSource>();
         if (music) sb.Append("music: ").Append(music.clip ? music.clip.name : "none").Append(music.mute ? " (muted)" : "").Append(music.enabled ? "" : " (off)").Append('\n');

@@ -52,9 +52,8 @@ namespace UnityEngine
     {
         public float gravityModifier, startSize;
         public Color startColor = Color.white;
-        public bool isPlaying;
-        public void Play() => isPlaying = true;
-        public void Pause() => isPlaying = false;
+        public void Play() { }
+        public void Pause() { }
     }
 
     public class Camera : Behaviour

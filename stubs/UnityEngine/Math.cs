@@ -32,7 +32,7 @@ namespace UnityEngine
     {
         public float r, g, b, a;
         public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
-        public static Color white => new Color(1, 1, 1);
+        internal static Color white => new Color(1, 1, 1);
     }
 
     public static class Mathf

@@ -217,7 +217,7 @@ public static class Scene
         }
         var exitC = Button("Exit_C", panel, 14, -14);
         Add<Exit_C>(exitC);
-        var exitA = Button("Exit_A", panel, 22, -6);
+        var exitA = Button("Exit_A", panel, 22, -7);
         Add<Exit_A>(exitA);
         Sprite("Exit_off", exitA);
     }

@@ -166,7 +166,9 @@ public class MenuTests
         var p = Menu("LevelsOpenD=2");
         p.Do("click Continue", "click Exit_C JoystickButton3");
         Assert.Contains("NewGame: New Game", p.Show());
-        p.Do("click Continue", "click Exit_A JoystickButton3");
+        p.Do("click Continue", "click Level2", "wait 1", "click Exit_B JoystickButton3", "click Q_off_Yes JoystickButton3", "wait 1");
+        Assert.Contains("Level1: Level 1", p.Show());
+        p.Do("click Exit_A JoystickButton3");
         Assert.Contains("Question", p.Show());
         p.Do("click Q_off_Yes JoystickButton3");
         var menu = p.Show();

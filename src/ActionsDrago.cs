@@ -47,9 +47,9 @@ public int Grav;
     /// </summary>
     public void SoundON()
     {
-        if (GameObject.Find("Terrain" + myId.Place[0] + myId.Coordinates[1]) && GameObject.Find("Terrain" + myId.Place[0] + myId.Coordinates[1]).GetComponent<AudioSource>())
+        if (GameObject.Find("Terrain" + (myId.Place[0] + myId.Coordinates[1])) && GameObject.Find("Terrain" + (myId.Place[0] + myId.Coordinates[1])).GetComponent<AudioSource>())
         {
-            GameObject.Find("Terrain" + myId.Place[0] + myId.Coordinates[1]).GetComponent<AudioSource>().mute = false;
+            GameObject.Find("Terrain" + (myId.Place[0] + myId.Coordinates[1])).GetComponent<AudioSource>().mute = false;
         }
     }
 
@@ -464,7 +464,7 @@ public int Grav;
     /// <summary>
     /// A diagonal gem for a tile with GravaOne set. The cell that gets Go is the one below it,
     /// Coordinates[5], rather than the one above, because under reversed gravity the tile resting
-    /// on it sits underneath. Only Score_Text is refreshed here, not Score_Text_S.
+    /// on it sits underneath.
     /// </summary>
     void subsidiaryTakeTheDiamondG(int way1, int way2)
     {
@@ -475,6 +475,7 @@ public int Grav;
         if (levelCreate.A_Number < 10) { Almaz_Now = "0" + levelCreate.A_Number; }
         levelCreate.Score += 10;
         GameObject.Find("Score_Text").GetComponent<TextMesh>().text = levelCreate.Scores(levelCreate.Score);
+        GameObject.Find("Score_Text_S").GetComponent<TextMesh>().text = levelCreate.Scores(levelCreate.Score);
         GameObject.Find("Diamond_Number").GetComponent<TextMesh>().text = Almaz_fierst + ":" + Almaz_Now;
         GameObject.Find("Diamond_Number_S").GetComponent<TextMesh>().text = Almaz_fierst + ":" + Almaz_Now;
         if (levelCreate.AS == levelCreate.A_Number)
@@ -1282,7 +1283,7 @@ public int Grav;
                 return false;
             }
             // Mark 8 refuses the step and takes 0.2 from both energy counters. The bar shrinks by
-            // 0.03097827 and moves left by half that, 0.01548915, so its left edge stays put while
+            // 0.02065218 and moves left by half that, 0.01032609, so its left edge stays put while
             // its right edge pulls in. This runs on every call while the key is held and the path
             // is blocked, so the drain repeats each frame.
             if ((GameObject.Find(TerrainWay).GetComponent<MyID>().Mark[0] == 8))
@@ -1290,8 +1291,8 @@ public int Grav;
 			    energy.EnergyTime -= 0.2f;
 				energy.MyTime -= 0.2f;
 
-				GameObject.Find("Energy").transform.localScale = new Vector3(GameObject.Find("Energy").transform.localScale.x-0.03097827f, GameObject.Find("Energy").transform.localScale.y, GameObject.Find("Energy").transform.localScale.z);
-				GameObject.Find("Energy").transform.Translate(new Vector2(-0.01548915f, 0.0f));
+				GameObject.Find("Energy").transform.localScale = new Vector3(GameObject.Find("Energy").transform.localScale.x-0.02065218f, GameObject.Find("Energy").transform.localScale.y, GameObject.Find("Energy").transform.localScale.z);
+				GameObject.Find("Energy").transform.Translate(new Vector2(-0.01032609f, 0.0f));
                 return false;
             }
             // Mark 13 blocks the way only while fewer gems are held than AS. Once A_Number reaches

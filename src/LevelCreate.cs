@@ -261,7 +261,7 @@ public class LevelCreate : MonoBehaviour
 			{
 				continue;
 			}
-			if (GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 1 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 3 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 6 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 8 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 9 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 12 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 13 && GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 14)
+			if (GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 1 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 3 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 6 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 8 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 9 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 12 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 13 || GameObject.Find("Terrain" + i).GetComponent<MyID>().Mark[0] == 14)
 			{
 				continue;
 			}

@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class MyGameSize : MonoBehaviour
 {
-	private float MyWidth = Screen.width;
+	private float MyWidth;
 
-	private float MyHeight = Screen.height;
+	private float MyHeight;
 
 	private float distanceX;
 
@@ -12,6 +12,8 @@ public class MyGameSize : MonoBehaviour
 
 	private void Start()
 	{
+		MyWidth = Screen.width;
+		MyHeight = Screen.height;
 		// Width gain is scaled by how far the screen falls short of 1920, so a 1920-wide screen
 		// adds nothing.
 		distanceX = (1920f - MyWidth) / MyWidth;

@@ -135,10 +135,10 @@ public class PersonalTeleportation : MonoBehaviour {
 				StartY = -20f;	
 				} //  PlaceT = 648
 			else if(MyPlace == 648){ 
-				PlaceT = 671;
+				PlaceT = 372;
 				StartX = 19f;
 				StartY = -11f;	
-				} //  PlaceT = 671
+				} //  PlaceT = 372
 			else if(MyPlace == 183){ 
 				PlaceT = 46;
 				StartX = 13f;

@@ -283,11 +283,11 @@ public class Run : MonoBehaviour {
 
 
 
-                                game_DB.NowFall++;
-
-
-
                                 if (game_DB.SoundOn == 1){
+
+
+
+                                    game_DB.NowFall++;
 
 
 

@@ -24,9 +24,7 @@ public class Yes_Questionnaire : MonoBehaviour
     /// </summary>
     void OnMouseOver ( )
         {
-        // GetKey is true every frame the button is held, not just on the first frame, so this can
-        // run on several frames in a row.
-        if ( Input.GetKey ( KeyCode.JoystickButton3 ) && !game_DB.ExitGame )
+        if ( Input.GetKeyDown ( KeyCode.JoystickButton3 ) && !game_DB.ExitGame )
             {
             if ( GameObject.Find ( "Questionf" ).transform.localScale.x < 0.44f )
                 {

@@ -63,6 +63,14 @@ public class LevelTests
         Assert.Equal(0, Mark(2, 4));
         Assert.Equal(5, Mark(6, 4));
         Assert.Contains("Fall_Stone_A", p.Show());
+        // A diamond that lands with the sound off leaves the count of landings at rest.
+        var quiet = Level(1, "SoundOnD=0");
+        quiet.Steps("DownArrow", 1);
+        quiet.Steps("RightArrow", 2);
+        quiet.Steps("LeftArrow", 1);
+        quiet.Do("wait 1");
+        Assert.Equal(4, Mark(4, 4));
+        Assert.Equal(0, Db.NowFall);
     }
 
     [Fact]
@@ -153,6 +161,8 @@ public class LevelTests
         p.Do("hold DownArrow", "wait 0.5", "release DownArrow", "wait 0.1");
         Assert.Equal((4, 14), At(Hero));
         Assert.True(energy.EnergyTime < before - 3);
+        // The bar keeps the width of the energy left: 19 units for 184.
+        Assert.InRange(energy.transform.localScale.x - energy.EnergyTime * 19 / 184, -0.02f, 0.02f);
         Assert.Equal(14, GameObject.FindGameObjectsWithTag("EnergyBarrier").Length);
         p.Steps("LeftArrow", 3);
         p.Steps("DownArrow", 1);

@@ -440,7 +440,7 @@ public class Actions : MonoBehaviour {
                         // The steam prefab is cached on game_DB after its first load.
                         if (game_DB.Steam == null)
                             game_DB.Steam = (GameObject)Resources.Load("Steam");                            
-                        GameObject Steam = (GameObject)Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
+                        GameObject Steam = Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
 						Steam.name = "FireDrago";
 						Steam.transform.parent = GameObject.Find ("Level").transform;
 						// Both score texts are refreshed together, so they always show the same
@@ -490,7 +490,7 @@ public class Actions : MonoBehaviour {
                             AudioSource.PlayClipAtPoint(Par_A, transform.position);
                         if (game_DB.Steam == null)
                             game_DB.Steam = (GameObject)Resources.Load("Steam");
-                        GameObject Steam = (GameObject)Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
+                        GameObject Steam = Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
 						Steam.name = "FireDrago";
 						Steam.transform.parent = GameObject.Find ("Level").transform;
 						GameObject.Find ("Score_Text").GetComponent<TextMesh> ().text = levelCreate.Scores (levelCreate.Score);
@@ -531,7 +531,7 @@ public class Actions : MonoBehaviour {
                             AudioSource.PlayClipAtPoint(Par_A, transform.position);
                         if (game_DB.Steam == null)
                             game_DB.Steam = (GameObject)Resources.Load("Steam");
-                        GameObject Steam = (GameObject)Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
+                        GameObject Steam = Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
 						Steam.name = "FireDrago";
 						Steam.transform.parent = GameObject.Find ("Level").transform;
 						GameObject.Find ("Score_Text").GetComponent<TextMesh> ().text = levelCreate.Scores (levelCreate.Score);
@@ -572,7 +572,7 @@ public class Actions : MonoBehaviour {
                             AudioSource.PlayClipAtPoint(Par_A, transform.position);
                         if (game_DB.Steam == null)
                             game_DB.Steam = (GameObject)Resources.Load("Steam");
-                        GameObject Steam = (GameObject)Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
+                        GameObject Steam = Instantiate(game_DB.Steam, new Vector3(GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.x, GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).transform.position.y, -150), transform.rotation) as GameObject;
 						Steam.name = "FireDrago";
 						Steam.transform.parent = GameObject.Find ("Level").transform;
 						GameObject.Find ("Score_Text").GetComponent<TextMesh> ().text = levelCreate.Scores (levelCreate.Score);

@@ -389,8 +389,8 @@ public int Grav;
         {
             levelCreate.Life += 1;
             game_DB.Life++;
-            GameObject.Find("Life_Text").GetComponent<TextMesh>().text = string.Empty + levelCreate.Life;
-            GameObject.Find("Life_Text_S").GetComponent<TextMesh>().text = string.Empty + levelCreate.Life;
+            GameObject.Find("Life_Text").GetComponent<TextMesh>().text = "" + levelCreate.Life;
+            GameObject.Find("Life_Text_S").GetComponent<TextMesh>().text = "" + levelCreate.Life;
         }
         if (game_DB.SoundOn == 1)
         {
@@ -419,8 +419,8 @@ public int Grav;
     void subsidiaryTakeTheDiamond(int way1, int way2)
     {
         levelCreate.A_Number += 1;
-        Almaz_fierst = string.Empty + levelCreate.AS;
-        Almaz_Now = string.Empty + levelCreate.A_Number;
+        Almaz_fierst = "" + levelCreate.AS;
+        Almaz_Now = "" + levelCreate.A_Number;
         if (levelCreate.AS < 10) { Almaz_fierst = "0" + levelCreate.AS; }
         if (levelCreate.A_Number < 10) { Almaz_Now = "0" + levelCreate.A_Number; }
         levelCreate.Score += 10;
@@ -469,8 +469,8 @@ public int Grav;
     void subsidiaryTakeTheDiamondG(int way1, int way2)
     {
         levelCreate.A_Number += 1;
-        Almaz_fierst = string.Empty + levelCreate.AS;
-        Almaz_Now = string.Empty + levelCreate.A_Number;
+        Almaz_fierst = "" + levelCreate.AS;
+        Almaz_Now = "" + levelCreate.A_Number;
         if (levelCreate.AS < 10) { Almaz_fierst = "0" + levelCreate.AS; }
         if (levelCreate.A_Number < 10) { Almaz_Now = "0" + levelCreate.A_Number; }
         levelCreate.Score += 10;
@@ -521,8 +521,8 @@ public int Grav;
         {
             levelCreate.Life += 1;
             game_DB.Life++;
-            GameObject.Find("Life_Text").GetComponent<TextMesh>().text = string.Empty + levelCreate.Life;
-            GameObject.Find("Life_Text_S").GetComponent<TextMesh>().text = string.Empty + levelCreate.Life;
+            GameObject.Find("Life_Text").GetComponent<TextMesh>().text = "" + levelCreate.Life;
+            GameObject.Find("Life_Text_S").GetComponent<TextMesh>().text = "" + levelCreate.Life;
         }
         myId.GivID();
         if (game_DB.SoundOn == 1)
@@ -541,7 +541,7 @@ public int Grav;
     void TakeTheDiamond(int way1,int way2)
     {            
         levelCreate.A_Number += 1;
-        Almaz_fierst = string.Empty + levelCreate.AS;
+        Almaz_fierst = "" + levelCreate.AS;
         Almaz_Now = string.Empty+levelCreate.A_Number;
         if (levelCreate.AS<10){Almaz_fierst = "0" + levelCreate.AS;}
         if (levelCreate.A_Number < 10) { Almaz_Now = "0" + levelCreate.A_Number; }
@@ -681,8 +681,8 @@ public int Grav;
                     AudioSource.PlayClipAtPoint(Eat_A, transform.position);
                 }
                 levelCreate.A_Number += 1;
-                Almaz_fierst = string.Empty + levelCreate.AS;
-                Almaz_Now = string.Empty + levelCreate.A_Number;
+                Almaz_fierst = "" + levelCreate.AS;
+                Almaz_Now = "" + levelCreate.A_Number;
                 if (levelCreate.AS < 10) { Almaz_fierst = "0" + levelCreate.AS; }
                 if (levelCreate.A_Number < 10) { Almaz_Now = "0" + levelCreate.A_Number; }
                 levelCreate.Score += 10;
@@ -778,8 +778,8 @@ public int Grav;
                 {
                     levelCreate.Life += 1;
                     game_DB.Life++;
-                    GameObject.Find("Life_Text").GetComponent<TextMesh>().text = string.Empty + levelCreate.Life;
-                    GameObject.Find("Life_Text_S").GetComponent<TextMesh>().text = string.Empty + levelCreate.Life;
+                    GameObject.Find("Life_Text").GetComponent<TextMesh>().text = "" + levelCreate.Life;
+                    GameObject.Find("Life_Text_S").GetComponent<TextMesh>().text = "" + levelCreate.Life;
                 }
                 myId.GivID();
             }

@@ -89,7 +89,7 @@ public class GameOver : MonoBehaviour {
             GameObject.Find("Music On").GetComponent<MeshRenderer>().enabled = true;
             GameObject.Find("Sound On").GetComponent<MeshRenderer>().enabled = true;
             // This moves the menu plate back to its main-menu position.
-            GameObject.Find("plita").transform.position = new Vector3((float)14.0, (float)-10.8, (float)-178.0);
+            GameObject.Find("plita").transform.position = new Vector3(14f, -10.8f, -178f);
             // Continue is offered only after more than one level has been opened; otherwise the
             // greyed "Continue_off" label shows.
             if (GameObject.Find("Game_DB").GetComponent<Game_DB>().LevelsOpen > 1)

@@ -94,8 +94,8 @@ public class LevelCreate : MonoBehaviour
 				}
 				else
 				{
-					GameObject.Find("Grava_Text").GetComponent<TextMesh>().text = string.Empty + Grava_Time;
-					GameObject.Find("Grava_Text_S").GetComponent<TextMesh>().text = string.Empty + Grava_Time;
+					GameObject.Find("Grava_Text").GetComponent<TextMesh>().text = "" + Grava_Time;
+					GameObject.Find("Grava_Text_S").GetComponent<TextMesh>().text = "" + Grava_Time;
 				}
 			}
 			// The exact test relies on Grava_Time only moving in whole steps of 1 from its
@@ -143,7 +143,7 @@ public class LevelCreate : MonoBehaviour
 		}
 		if (score < 1000000)
 		{
-			return string.Empty + score;
+			return "" + score;
 		}
 		// Scores of a million or more are clamped to six nines.
 		Score = 999999;
@@ -155,7 +155,7 @@ public class LevelCreate : MonoBehaviour
 		AObjects = GameObject.FindGameObjectsWithTag("Diamond");
 		AS = AObjects.Length;
 		A_Number = 0;
-		Almaz_fierst = string.Empty + AS;
+		Almaz_fierst = "" + AS;
 		// The collected count always starts at zero, shown as "00".
 		Almaz_Now = "0" + A_Number;
 		// Totals under ten are padded to two digits, e.g. 7 diamonds reads "07:00".
@@ -265,7 +265,7 @@ public class LevelCreate : MonoBehaviour
 			{
 				continue;
 			}
-			if ((bool)GameObject.Find("Terrain" + i).GetComponent<PersonalActon>())
+			if (GameObject.Find("Terrain" + i).GetComponent<PersonalActon>())
 			{
 				if (!GameObject.Find("Terrain" + i).GetComponent<PersonalActon>().enabled)
 				{

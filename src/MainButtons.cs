@@ -29,7 +29,7 @@ public class MainButtons : MonoBehaviour {
 				// The clip is loaded on first use and cached on game_DB, so later clicks skip
 				// Resources.Load.
 				if(game_DB.Click_A==null){
-					game_DB.Click_A = ((AudioClip)Resources.Load("click_new"));
+					game_DB.Click_A = (AudioClip)Resources.Load("click_new");
 				}
 				AudioSource.PlayClipAtPoint(game_DB.Click_A,transform.position);
 			}
@@ -134,7 +134,7 @@ public class MainButtons : MonoBehaviour {
 					// from the beginning when music is switched back on.
 					GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled = false;
 					if(GameObject.Find("Game_DB").GetComponent<Game_DB>().intro == null){
-						GameObject.Find("Game_DB").GetComponent<Game_DB>().intro =((AudioClip)Resources.Load("intro"));
+						GameObject.Find("Game_DB").GetComponent<Game_DB>().intro =(AudioClip)Resources.Load("intro");
 					}
 					GameObject.Find("Main Camera").GetComponent<AudioSource>().clip = GameObject.Find("Game_DB").GetComponent<Game_DB>().intro;
 					GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled = true;

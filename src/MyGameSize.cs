@@ -19,6 +19,6 @@ public class MyGameSize : MonoBehaviour
 		distanceX = (1920f - MyWidth) / MyWidth;
 		// Height gain uses 1080 over screen height; 1080 high gives 1, so y grows by 0.009.
 		distanceY = 1080f / MyHeight;
-		base.transform.localScale = new Vector3(base.transform.localScale.x + 0.04f * distanceX, base.transform.localScale.y + 0.009f * distanceY, base.transform.localScale.z);
+		transform.localScale = new Vector3(transform.localScale.x + 0.04f * distanceX, transform.localScale.y + 0.009f * distanceY, transform.localScale.z);
 	}
 }

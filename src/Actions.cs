@@ -60,15 +60,15 @@ public class Actions : MonoBehaviour {
 	public void Radar (int way) {
 		myId.Antiradar = true;
 		for (int i = 1; i <= 8; i++) {
-			int iii = myId.Place [way] + myId.Coordinates [i];
+			int neighbour = myId.Place [way] + myId.Coordinates [i];
 			// A missing name means an empty cell. Neighbours flagged Antiradar are skipped.
-			if (GameObject.Find ("Terrain" + iii) && !GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Antiradar) {
+			if (GameObject.Find ("Terrain" + neighbour) && !GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Antiradar) {
 				// Only marks 4, 5, 7, 10 and 11, plus mark 1 while ReverseGround is set, react to
 				// being woken. Other marks are left alone.
-				if (GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Mark [0] == 4 || GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Mark [0] == 5 || GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Mark [0] == 7 || GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Mark [0] == 10 || GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Mark [0] == 11 || (levelCreate.ReverseGround && GameObject.Find ("Terrain" + iii).GetComponent<MyID> ().Mark [0] == 1)) {
+				if (GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Mark [0] == 4 || GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Mark [0] == 5 || GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Mark [0] == 7 || GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Mark [0] == 10 || GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Mark [0] == 11 || (levelCreate.ReverseGround && GameObject.Find ("Terrain" + neighbour).GetComponent<MyID> ().Mark [0] == 1)) {
 					// Setting Go defers the action to that cell's Update, so a chain of wakeups
 					// spreads one frame at a time instead of recursing.
-					GameObject.Find ("Terrain" + iii).GetComponent<Actions> ().Go = true;	
+					GameObject.Find ("Terrain" + neighbour).GetComponent<Actions> ().Go = true;	
 				}
 			}
 		}
@@ -172,13 +172,13 @@ public class Actions : MonoBehaviour {
 	/// Only mark 9 passes the outer check, so the inner tests for mark 5 can never both hold.
 	/// </summary>
 	private void PutsOutFire (int way) {
-		int a = myId.Place [0] + myId.Coordinates [way];			
-		if (GameObject.Find ("Terrain" + a) && GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 9) {
-			if (GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + (a + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] == 10) {
-				GameObject.Find ("Terrain" + a).GetComponent<Actions> ().MyDestroy ();
-				GameObject.Find ("Terrain" + (a + myId.Coordinates [way])).GetComponent<Actions> ().MyDestroy ();
-			} else if (GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + (a + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] == 1) {
-				GameObject.Find ("Terrain" + (a + myId.Coordinates [way])).GetComponent<Actions> ().MyDestroy ();
+		int there = myId.Place [0] + myId.Coordinates [way];			
+		if (GameObject.Find ("Terrain" + there) && GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 9) {
+			if (GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] == 10) {
+				GameObject.Find ("Terrain" + there).GetComponent<Actions> ().MyDestroy ();
+				GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).GetComponent<Actions> ().MyDestroy ();
+			} else if (GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] == 1) {
+				GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).GetComponent<Actions> ().MyDestroy ();
 			}
 		}
 	}
@@ -276,9 +276,9 @@ public class Actions : MonoBehaviour {
                     if (game_DB.Bearn == null)
                         game_DB.Bearn = (GameObject)Resources.Load("FireDrago");
                     // A z of -150 draws the effect in front of the grid cells.
-                    GameObject Water = Instantiate(game_DB.Bearn, new Vector3 (transform.position.x, transform.position.y, -150), transform.rotation) as GameObject;
-					Water.name = "FireDrago";
-					Water.transform.parent = GameObject.Find ("Level").transform;
+                    GameObject Fire = Instantiate(game_DB.Bearn, new Vector3 (transform.position.x, transform.position.y, -150), transform.rotation) as GameObject;
+					Fire.name = "FireDrago";
+					Fire.transform.parent = GameObject.Find ("Level").transform;
 					// Destroy only takes effect at the end of the frame, so the rest of this case
 					// still runs on this cell.
 					Destroy (gameObject);
@@ -616,8 +616,8 @@ public class Actions : MonoBehaviour {
 	/// must make sure the target cell exists, because this lookup is not checked.
 	/// </summary>
 	private bool EatThis (int way) {
-		int a = myId.Place [0] + myId.Coordinates [way];
-		if (GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 1 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 4 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 6 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 7 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 10 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 11 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 12 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 13 || GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 14) {			
+		int there = myId.Place [0] + myId.Coordinates [way];
+		if (GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 1 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 4 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 6 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 7 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 10 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 11 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 12 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 13 || GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 14) {			
 			return true;
 		} else {
 			return false;
@@ -630,16 +630,16 @@ public class Actions : MonoBehaviour {
 	/// </summary>
 	private bool Water (int way) {
 
-		int b = myId.Place [0] + myId.Coordinates [way];
+		int there = myId.Place [0] + myId.Coordinates [way];
 
-		if (GameObject.Find ("Terrain" + (b + myId.Coordinates [way])) && GameObject.Find ("Terrain" + (b + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] != 1 && GameObject.Find ("Terrain" + (b + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] != 10) {
+		if (GameObject.Find ("Terrain" + (there + myId.Coordinates [way])) && GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] != 1 && GameObject.Find ("Terrain" + (there + myId.Coordinates [way])).GetComponent<MyID> ().Mark [0] != 10) {
 			return false;
 		}
 		
-		if (GameObject.Find ("Terrain" + b).GetComponent<MyID> ().Mark [0] == 9) {
+		if (GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 9) {
 			// Test at 100 or more appears to mean the cell has finished its Run movement. A block
 			// still moving is never pushed.
-			if (GameObject.Find ("Terrain" + b).GetComponent<Run> ().Test >= 100f) {
+			if (GameObject.Find ("Terrain" + there).GetComponent<Run> ().Test >= 100f) {
 				return true;
 			} else {
 				return false;
@@ -657,16 +657,16 @@ public class Actions : MonoBehaviour {
 	/// (Test ≥ 100). Under GravaOne it is stopped and pushed without that check.
 	/// </summary>
 	private bool PushThis (int way) {
-		int a = myId.Place [0] + myId.Coordinates [way];
+		int there = myId.Place [0] + myId.Coordinates [way];
 		myId.GivID ();
-		if (!GameObject.Find ("Terrain" + a).GetComponent<Actions> ().GravaOne && GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Presence [5]) {
-			if (GameObject.Find ("Terrain" + a).GetComponent<Run> ().Test >= 100f) {
+		if (!GameObject.Find ("Terrain" + there).GetComponent<Actions> ().GravaOne && GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Presence [5]) {
+			if (GameObject.Find ("Terrain" + there).GetComponent<Run> ().Test >= 100f) {
 				return true;
 			} else {
 				return false;
 			}
-		} else if (GameObject.Find ("Terrain" + a).GetComponent<Actions> ().GravaOne && GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Presence [1]) {
-			GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Stop = true;
+		} else if (GameObject.Find ("Terrain" + there).GetComponent<Actions> ().GravaOne && GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 5 && GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Presence [1]) {
+			GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Stop = true;
 			return true;
 		} else {
 			return false;
@@ -677,8 +677,8 @@ public class Actions : MonoBehaviour {
 	/// True when the target is a stone with nothing below it.
 	/// </summary>
 	private bool DownThis (int way) {
-		int a = myId.Place [0] + myId.Coordinates [way];
-		if (GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Mark [0] == 5 && !GameObject.Find ("Terrain" + a).GetComponent<MyID> ().Presence [5]) {
+		int there = myId.Place [0] + myId.Coordinates [way];
+		if (GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Mark [0] == 5 && !GameObject.Find ("Terrain" + there).GetComponent<MyID> ().Presence [5]) {
 			return true;
 		} else {
 			return false;
@@ -694,16 +694,16 @@ public class Actions : MonoBehaviour {
 		if (!myId.Stop && !myId.Presence [5]) {
 			myId.GivID ();
 			Radar (0);
-			int a = myId.Place [0] + myId.Coordinates [5];
+			int there = myId.Place [0] + myId.Coordinates [5];
 			// Place is read before GivID could change it, so this must be the name the object
 			// currently has.
-			if (!GameObject.Find ("Terrain" + a) && GameObject.Find ("Terrain" + myId.Place [0]).GetComponent<Run> ().Test >= 100f) {
+			if (!GameObject.Find ("Terrain" + there) && GameObject.Find ("Terrain" + myId.Place [0]).GetComponent<Run> ().Test >= 100f) {
 				run.Go = true;
 				run.SpeedX = 0;
 				run.SpeedY = -Speed;
 				run.XTrueOrYFalse = false;
-				// The name is changed before Place. Both have to end up at index a.
-				name = "Terrain" + a;
+				// The name is changed before Place. Both have to end up at the same cell.
+				name = "Terrain" + there;
 				myId.Place [0] += myId.Coordinates [5];
 			}
 		}
@@ -718,7 +718,7 @@ public class Actions : MonoBehaviour {
 		if (!myId.Stop && !myId.Presence [1]) {
 			myId.GivID ();
 			Radar (0);
-			int a = myId.Place [0] + myId.Coordinates [1];
+			int there = myId.Place [0] + myId.Coordinates [1];
 			if (GameObject.Find ("Terrain" + myId.Place [0]).GetComponent<Run> ().Test >= 100f) {
 				// The Animator is turned off so it cannot override the position that Run animates.
 				if (gameObject.GetComponent<Animator> ()) {
@@ -728,7 +728,7 @@ public class Actions : MonoBehaviour {
 				run.SpeedX = 0;
 				run.SpeedY = Speed;
 				run.XTrueOrYFalse = false;
-				name = "Terrain" + a;
+				name = "Terrain" + there;
 				myId.Place [0] += myId.Coordinates [1];
 			}
 		}

@@ -93,8 +93,7 @@ public int Grav;
         Fire.CopyTo(AllObjects, Diamonds.Length + Earth.Length + Energy.Length);
         Heart.CopyTo(AllObjects, Diamonds.Length + Earth.Length + Energy.Length + Fire.Length);
 
-        int b = AllObjects.Length;
-        for (int i = 0; i < b; i++)
+        for (int i = 0; i < AllObjects.Length; i++)
         {
             // An object can be destroyed while the actions on earlier objects run, so each entry
             // is checked before use.

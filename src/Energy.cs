@@ -60,7 +60,7 @@ public class Energy : MonoBehaviour
 				{
 						// Keeps the unlock count from before this level, so the orb-part rewards
 						// below trigger on the old count.
-						int a=game_DB.LevelsOpen;
+						int levelsOpenBefore=game_DB.LevelsOpen;
 				TheScoring=false;
 				GameObject.Find("Energy").GetComponent<AudioSource>().mute=true;
 				game_DB.HiScore=GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Score;
@@ -99,7 +99,7 @@ public class Energy : MonoBehaviour
 				{
 				}
 					// Reaching 8, 16, 24 and 32 levels each shows one more orb piece.
-					if(a==8)
+					if(levelsOpenBefore==8)
 					{
 						game_DB.PartOrbVisible=true;
 						game_DB.PartOrb=1;
@@ -107,7 +107,7 @@ public class Energy : MonoBehaviour
 						GameObject.Find("OrbPart1").GetComponent<PartOrb>().Go=true;
 						GameObject.Find("OrbPart1").GetComponent<PartOrb>().ClearPlita();
 					}
-					else if(a==16)
+					else if(levelsOpenBefore==16)
 					{
 						game_DB.PartOrbVisible=true;
 						game_DB.PartOrb=2;
@@ -115,7 +115,7 @@ public class Energy : MonoBehaviour
 						GameObject.Find("OrbPart2").GetComponent<PartOrb>().Go=true;
 						GameObject.Find("OrbPart2").GetComponent<PartOrb>().ClearPlita();
 					}
-					else if(a==24)
+					else if(levelsOpenBefore==24)
 					{
 						game_DB.PartOrbVisible=true;
 						game_DB.PartOrb=3;
@@ -123,7 +123,7 @@ public class Energy : MonoBehaviour
 						GameObject.Find("OrbPart3").GetComponent<PartOrb>().Go=true;
 						GameObject.Find("OrbPart3").GetComponent<PartOrb>().ClearPlita();
 					}
-					else if(a==32)
+					else if(levelsOpenBefore==32)
 					{
 						GameObject.Find("Orb").GetComponent<SpriteRenderer>().sprite=GameObject.Find("Game_DB").GetComponent<Intro>().DemageOrb;
 						Color cola= GameObject.Find("Orb").GetComponent<PartOrb>()._sprite.color;

@@ -337,7 +337,7 @@ public class Game_DB : MonoBehaviour {
     /// </summary>
     void LoadLevel(int level)
     {
-        float xCoodrinate = 0.0f, yCoodrinate = 0.0f;
+        float xCoordinate = 0.0f, yCoordinate = 0.0f;
         int Num = 1;
         switch (level)
         {
@@ -349,17 +349,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level1[i][j], 1) != 0)
                         {
-                            GameObject Level1 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level1[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level1 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level1[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level1.name = "Terrain" + Num;
                             Level1.transform.parent = GameObject.Find("Terrain").transform;
                             Level1.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level1[i][j], 1);
                             Level1.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 2:
@@ -370,17 +370,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level2[i][j], 1) != 0)
                         {
-                            GameObject Level2 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level2[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level2 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level2[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level2.name = "Terrain" + Num;
                             Level2.transform.parent = GameObject.Find("Terrain").transform;
                             Level2.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level2[i][j], 1);
                             Level2.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 3:
@@ -391,17 +391,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level3[i][j], 1) != 0)
                         {
-                            GameObject Level3 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level3[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level3 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level3[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level3.name = "Terrain" + Num;
                             Level3.transform.parent = GameObject.Find("Terrain").transform;
                             Level3.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level3[i][j], 1);
                             Level3.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 4:
@@ -412,17 +412,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level4[i][j], 1) != 0)
                         {
-                            GameObject Level4 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level4[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level4 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level4[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level4.name = "Terrain" + Num;
                             Level4.transform.parent = GameObject.Find("Terrain").transform;
                             Level4.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level4[i][j], 1);
                             Level4.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 5:
@@ -433,17 +433,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level5[i][j], 1) != 0)
                         {
-                            GameObject Level5 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level5[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level5 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level5[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level5.name = "Terrain" + Num;
                             Level5.transform.parent = GameObject.Find("Terrain").transform;
                             Level5.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level5[i][j], 1);
                             Level5.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 6:
@@ -454,17 +454,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level6[i][j], 1) != 0)
                         {
-                            GameObject Level6 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level6[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level6 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level6[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level6.name = "Terrain" + Num;
                             Level6.transform.parent = GameObject.Find("Terrain").transform;
                             Level6.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level6[i][j], 1);
                             Level6.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 7:
@@ -475,17 +475,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level7[i][j], 1) != 0)
                         {
-                            GameObject Level7 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level7[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level7 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level7[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level7.name = "Terrain" + Num;
                             Level7.transform.parent = GameObject.Find("Terrain").transform;
                             Level7.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level7[i][j], 1);
                             Level7.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             case 8:
@@ -496,17 +496,17 @@ public class Game_DB : MonoBehaviour {
                         
                         if (GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level8[i][j], 1) != 0)
                         {
-                            GameObject Level8 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level8[i][j], 1)], new Vector3(xCoodrinate, yCoodrinate, -1f), transform.rotation) as GameObject;
+                            GameObject Level8 = Instantiate(GameObject.Find("LevelCreate").GetComponent<LevelCreate>().Prefs[GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level8[i][j], 1)], new Vector3(xCoordinate, yCoordinate, -1f), transform.rotation) as GameObject;
                             Level8.name = "Terrain" + Num;
                             Level8.transform.parent = GameObject.Find("Terrain").transform;
                             Level8.GetComponent<MyID>().Mark[0] = GameObject.Find("LevelCreate").GetComponent<LevelCreate>().LevPref(GameObject.Find("LevelCreate").GetComponent<MyMap>().Level8[i][j], 1);
                             Level8.GetComponent<MyID>().Place[0] = Num;
                         }
                         Num++;
-                        xCoodrinate = xCoodrinate + 1;
+                        xCoordinate = xCoordinate + 1;
                     }
-                    xCoodrinate = 0;
-                    yCoodrinate = yCoodrinate - 1;
+                    xCoordinate = 0;
+                    yCoordinate = yCoordinate - 1;
                 }
                 break;
             default:
